@@ -9,6 +9,8 @@ namespace RoutingServicePOC.Filter.Tests
         [InlineData("http://tempuri.org/Orders/Submit", true)]
         [InlineData("http://tempuri.org/Billing/Submit", false)]
         [InlineData("http://tempuri.org/Submit/Orders", false)]
+        [InlineData("Submit", false)]
+        [InlineData(null, false)]
         public void MatchesASegmentOfTheActionButNotTheOperation(string action, bool expected)
         {
             var filter = new ActionMessageFilter("Orders");

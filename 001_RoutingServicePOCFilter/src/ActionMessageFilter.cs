@@ -15,7 +15,7 @@ namespace RoutingServicePOC.Filter
 
         public override bool Match(Message message)
         {
-            string action = message.Headers.Action.Substring(0, message.Headers.Action.LastIndexOf("/"));
+            string action = ("/" + message.Headers.Action).Substring(0, ("/" + message.Headers.Action).LastIndexOf("/"));
             string[] segments = action.Split(new String[] { "/", "//" }, StringSplitOptions.RemoveEmptyEntries);
             // Matching is exact and case-sensitive once the segment is trimmed. Splitting on "/"
             // removes the empty entries, so "http:" also becomes one of the segments.
